@@ -6,16 +6,16 @@ internal unsafe partial class CCommonSmoManager : IDisposable
 {
     public Int32 m_bFlag;
     public Int32 m_bNewServer;
-    protected Server m_srverINstance = null; // Server object基类,微软公司封装好了各种sql server实例管理方法
+    protected Server m_serverInstance = null; // Server object基类,微软公司封装好了各种sql server实例管理方法
     protected Database m_database = null;	// Database object基类
     protected Table m_table = null;			// Table object基类
-    protected Column m_coumn = null;			// Column object基类
+    protected Column m_column = null;			// Column object基类
 
     /// <summary>
     /// Second set of handles, for the local server instance; CheckIfLocalServerConnected reads only
-    /// m_srverINstance1.
+    /// m_serverInstance1.
     /// </summary>
-    protected Server m_srverINstance1 = null; // Server object基类
+    protected Server m_serverInstance1 = null; // Server object基类
     protected Database m_database1 = null;	// Database object基类
     protected Table m_table1 = null;			// Table object基类
 
@@ -92,7 +92,7 @@ internal unsafe partial class CCommonSmoManager : IDisposable
     {
         // Each link is null-checked, so a manager with no local connection returns false instead
         // of throwing.
-        if (m_srverINstance1 != null && m_srverINstance1.ConnectionContext != null && m_srverINstance1.ConnectionContext.IsOpen)
+        if (m_serverInstance1 != null && m_serverInstance1.ConnectionContext != null && m_serverInstance1.ConnectionContext.IsOpen)
         {
             return true;
         }

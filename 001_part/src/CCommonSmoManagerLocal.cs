@@ -5,16 +5,16 @@ using System.Diagnostics;
 internal partial class CCommonSmoManager
 {
     /// <summary>
-    /// Connects m_srverINstance1 to the local default instance and opens the database and table
+    /// Connects m_serverInstance1 to the local default instance and opens the database and table
     /// named on MfcSmoApp; 1 when the table is there, else 0 with the reason in m_strError.
     /// </summary>
     public Int32 OpenLocalTable()
     {
         try
         {
-            m_srverINstance1 = new Server();
-            m_srverINstance1.ConnectionContext.Connect();
-            m_database1 = m_srverINstance1.Databases[MfcSmoApp.m_strDatabase];
+            m_serverInstance1 = new Server();
+            m_serverInstance1.ConnectionContext.Connect();
+            m_database1 = m_serverInstance1.Databases[MfcSmoApp.m_strDatabase];
             m_table1 = m_database1 == null ? null : m_database1.Tables[MfcSmoApp.m_strTable];
             return m_table1 == null ? 0 : 1;
         }
@@ -31,13 +31,13 @@ internal partial class CCommonSmoManager
         // Disconnects only when the argument is true, as in CCommonEventLogManager.
         if (b)
         {
-            if (m_srverINstance != null)
+            if (m_serverInstance != null)
             {
-                m_srverINstance.ConnectionContext.Disconnect();
+                m_serverInstance.ConnectionContext.Disconnect();
             }
-            if (m_srverINstance1 != null)
+            if (m_serverInstance1 != null)
             {
-                m_srverINstance1.ConnectionContext.Disconnect();
+                m_serverInstance1.ConnectionContext.Disconnect();
             }
         }
     }
