@@ -2,8 +2,6 @@ using System;
 using System.Data.SqlClient;
 using System.Net.Mail;
 
-using EventLogCollectionEngine;
-
 namespace EventLogCollectionEngine
 {
     internal class CCommonEventLogManager : IDisposable
