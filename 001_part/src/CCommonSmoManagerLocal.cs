@@ -26,10 +26,10 @@ internal partial class CCommonSmoManager
         }
     }
 
-    protected virtual void Dispose(bool b)
+    protected virtual void Dispose(bool bDisposing)
     {
         // Disconnects only when the argument is true, as in CCommonEventLogManager.
-        if (b)
+        if (bDisposing)
         {
             if (m_serverInstance != null)
             {

@@ -19,10 +19,10 @@ namespace EventLogCollectionEngine
         {
         }
 
-        protected virtual void Dispose(bool b)
+        protected virtual void Dispose(bool bDisposing)
         {
             // Cleanup runs only when the argument is true; a false argument does nothing here.
-            if (b)
+            if (bDisposing)
             {
                 Cleanup();
             }
